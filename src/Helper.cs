@@ -6,7 +6,7 @@ namespace RomFS_Explorer {
         const long OneKb = 1024;
         const long OneMb = OneKb * 1024;
         const long OneGb = OneMb * 1024;
-        const long OneTb = OneGb * (long)1024;
+        const long OneTb = OneGb * 1024;
 
         /// <summary>
         /// Counts every node at every depth below the given collection. The owner of the collection

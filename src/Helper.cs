@@ -13,9 +13,9 @@ namespace RomFS_Explorer {
         /// is not counted, and an empty collection gives 0.
         /// </summary>
         public static int GetTotalNodes(TreeNodeCollection nodes) {
-            int num = nodes.Count;
-            foreach(TreeNode node in nodes) num += GetTotalNodes(node.Nodes);
-            return num;
+            int total = nodes.Count;
+            foreach(TreeNode node in nodes) total += GetTotalNodes(node.Nodes);
+            return total;
         }
 
         /// <summary>

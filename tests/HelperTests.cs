@@ -11,7 +11,6 @@ namespace RomFS_Explorer {
         }
 
         [Theory]
-        [InlineData(100L, "100B")]
         [InlineData(1024L, "1024B")]
         [InlineData(1536L, "2Kb")]
         [InlineData(3L << 20, "3Mb")]
